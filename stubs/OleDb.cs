@@ -1,0 +1,71 @@
+// Stand-in for the Jet OLE DB provider, which Mono lacks: only the members MediaTracker calls.
+// Every statement is handed on to SQLite (Mono.Data.Sqlite) on the file named by the connection
+// string's Data Source; Jet's "DELETE * FROM" becomes "DELETE FROM", and every engine error comes
+// back as OleDbException.
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    public class OleDbException : Exception
+    {
+        public OleDbException(string message, Exception inner) : base(message, inner) { }
+    }
+
+    public class OleDbConnection
+    {
+        internal SqliteConnection Sqlite;
+
+        public OleDbConnection(string connectionString)
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder.ConnectionString = connectionString;
+            Sqlite = new SqliteConnection("Data Source=" + builder["Data Source"]);
+        }
+
+        public void Open() { Sqlite.Open(); }
+        public void Close() { Sqlite.Close(); }
+    }
+
+    public class OleDbCommand
+    {
+        private string text;
+        public OleDbConnection Connection { get; set; }
+        public int CommandTimeout { get; set; }
+
+        public OleDbCommand(string commandText, OleDbConnection connection)
+        {
+            text = Regex.Replace(commandText, @"^\s*DELETE\s+\*\s+", "DELETE ", RegexOptions.IgnoreCase);
+            Connection = connection;
+        }
+
+        public int ExecuteNonQuery()
+        {
+            using (SqliteCommand command = new SqliteCommand(text, Connection.Sqlite))
+            {
+                command.CommandTimeout = CommandTimeout;
+                try { return command.ExecuteNonQuery(); }
+                catch (SqliteException e) { throw new OleDbException(e.Message, e); }
+            }
+        }
+    }
+
+    public class OleDbDataAdapter
+    {
+        private SqliteDataAdapter adapter;
+
+        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
+        {
+            adapter = new SqliteDataAdapter(selectCommandText, selectConnection.Sqlite);
+        }
+
+        public int Fill(DataSet dataSet, string srcTable)
+        {
+            try { return adapter.Fill(dataSet, srcTable); }
+            catch (SqliteException e) { throw new OleDbException(e.Message, e); }
+        }
+    }
+}
