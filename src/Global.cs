@@ -140,7 +140,8 @@ namespace MediaTracker {
                 if (MessageBox.Show("Would you like to delete this row from the '" + table + "' table?", table + ": Delete This Row?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
                     String field = getSelectedFieldName(grid, IDFieldNum);
                     String fieldvalue = getSelectedFieldValue(grid, IDFieldNum);
-                    grid.Rows.RemoveAt(grid.CurrentCell.RowIndex);
+                    // Removed through the binding source: Mono's bound grid rows do not pass a removal on.
+                    ((BindingSource)grid.DataSource).RemoveAt(grid.CurrentCell.RowIndex);
 
                     parent.SetNewRowMode(false);
 

@@ -85,7 +85,7 @@ namespace MediaTracker.Tests
             Assert.Equal("DVD", Value("SELECT Description FROM Release WHERE [Release ID] = 1"));
         }
 
-        [Fact(Skip = "Under Mono the grid removes another row than the one chosen (see issue 6)")]
+        [Fact]
         public void DeleteAsksAndRemovesOnlyOnYes()
         {
             Grid.CurrentCell = Grid[2, 0];
