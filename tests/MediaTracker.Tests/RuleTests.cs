@@ -58,9 +58,11 @@ namespace MediaTracker.Tests
         }
 
         [Fact]
-        public void InsertOfExistingIdEndsInOleDbException()
+        public void InsertRunsOnceThenExistingIdEndsInOleDbException()
         {
-            SQLQuery query = SQLQuery.Insert(SQL.T_RELEASE, new[] { "Release ID", "Media ID", "Description" }, new[] { "1", "1", "Again" });
+            SQLQuery query = SQLQuery.Insert(SQL.T_RELEASE, new[] { "Release ID", "Media ID", "Description" }, new[] { "7", "1", "Again" });
+            SQL.Query(ref query);
+            Assert.Equal("Again", Value("SELECT Description FROM Release WHERE [Release ID] = 7"));
             Assert.Contains("UNIQUE", EngineError(query).Message);
         }
 
