@@ -59,6 +59,8 @@ namespace MediaTracker
             // Shows the releases of the chosen media item; the Release panel starts out of new-row
             // mode, which Mono sets whenever its current cell lands on the grid's new row.
             release1.SetNewRowMode(false);
+            // Unbound first: Mono's grid keeps the old list position and throws when the new list
+            // is shorter.
             Release.RELEASE_DG.DataSource = null;
             Global.setBSDS(Release.RELEASE_DG, Release.RELEASE_BS, Global.SelectRelease(Release.Query, Global.getSelectedFieldValue(MEDIA_DG, 0)));
         }
