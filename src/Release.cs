@@ -139,6 +139,9 @@ namespace MediaTracker
             settingDefVals = false;
             // Set last, so the next CellEndEdit inserts the row instead of updating it.
             this.newRowMode = true;
+            // Commits the added row to the binding source, so that Mono, too, shows its values and
+            // puts a new empty row after it, as Global.insert expects.
+            BSRelease.EndEdit();
         }
 
         private void SubMediaDG_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
