@@ -25,7 +25,7 @@ namespace MediaTracker {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Release));
-            this.DGRelease = new System.Windows.Forms.DataGridView();
+            this.DGRelease = new MediaTracker.ReleaseGrid();
             this.ColumnRReleaseID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnRMediaID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnRDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -348,7 +348,7 @@ namespace MediaTracker {
         #endregion
 
 
-        private System.Windows.Forms.DataGridView DGRelease;
+        private MediaTracker.ReleaseGrid DGRelease;
         private System.Windows.Forms.BindingSource BSRelease;
         private System.Windows.Forms.BindingNavigator BNRelease;
         private System.Windows.Forms.ToolStripLabel bindingNavigatorCountItem;

@@ -60,6 +60,10 @@ namespace MediaTracker
             RELEASE_DG = DGRelease;
             RELEASE_BS = BSRelease;
             DGRelease.AutoGenerateColumns = false;
+            // Mono gives every bound text cell the value type Object; the number columns are Int32,
+            // as on .NET, so that the Delete key stores DBNull in them.
+            foreach (DataGridViewColumn column in new DataGridViewColumn[] { ColumnRSum, ColumnROut, ColumnRGot, ColumnRUsed })
+                column.CellTemplate.ValueType = typeof(int);
 
             initialised = true;
 
@@ -139,9 +143,19 @@ namespace MediaTracker
             settingDefVals = false;
             // Set last, so the next CellEndEdit inserts the row instead of updating it.
             this.newRowMode = true;
-            // Commits the added row to the binding source, so that Mono, too, shows its values and
-            // puts a new empty row after it, as Global.insert expects.
-            BSRelease.EndEdit();
+            // Mono's grid shows the added row as its last row, with no empty row after it, and adds
+            // a second row for it when the row's commit is announced. So the row is committed
+            // unannounced; CancelEdit then finds nothing to cancel, ends the grid's new-row mode and
+            // adds the empty row, and the current cell is put back.
+            if (DGRelease.RowCount == BSRelease.Count)
+            {
+                DataGridViewCell cell = DGRelease.CurrentCell;
+                BSRelease.RaiseListChangedEvents = false;
+                BSRelease.EndEdit();
+                BSRelease.RaiseListChangedEvents = true;
+                DGRelease.CancelEdit();
+                DGRelease.CurrentCell = cell;
+            }
         }
 
         private void SubMediaDG_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -225,5 +239,23 @@ namespace MediaTracker
         public bool GetInserting() { return this.Inserting; }
         public bool GetNewRowMode() { return this.newRowMode; }
         public Point GetCellNum() { return this.CellNum; }
+    }
+
+    /// <summary>
+    /// The Release grid. Mono's grid adds a list row for the new row itself, and moving to that
+    /// row starts the same add again, so a second add is dropped while one runs.
+    /// </summary>
+    public class ReleaseGrid : DataGridView
+    {
+        private bool adding;
+
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (adding)
+                return;
+            adding = true;
+            base.OnUserAddedRow(e);
+            adding = false;
+        }
     }
 }

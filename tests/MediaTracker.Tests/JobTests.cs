@@ -35,7 +35,7 @@ namespace MediaTracker.Tests
             Assert.Equal(new[] { "Lent", "Owned", "Sold", "Wanted" }, ((DataTable)state.DataSource).Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
-        [Fact(Skip = "Mono's DataGridView adds two bound rows when its current cell enters the new row (see issue 6)")]
+        [Fact]
         public void AddNewInsertsRowWithNextIdMediaAndDefaults()
         {
             ChooseMedia(2);
@@ -101,7 +101,7 @@ namespace MediaTracker.Tests
             Assert.Equal("Media: 5    Releases: 3", Find<Label>("LStats").Text);
         }
 
-        [Fact(Skip = "Mono leaves a bound column's ValueType unset, so the Int32 test in KeyPressInCell fails (see issue 6)")]
+        [Fact]
         public void DeleteKeyClearsCellAndSavesNull()
         {
             Grid.CurrentCell = Grid[3, 1];
