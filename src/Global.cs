@@ -141,6 +141,8 @@ namespace MediaTracker {
                     String field = getSelectedFieldName(grid, IDFieldNum);
                     String fieldvalue = getSelectedFieldValue(grid, IDFieldNum);
                     // Removed through the binding source: Mono's bound grid rows do not pass a removal on.
+                    // An edit in the row is dropped first, as Mono's grid would go on editing a removed row.
+                    grid.CancelEdit();
                     ((BindingSource)grid.DataSource).RemoveAt(grid.CurrentCell.RowIndex);
 
                     parent.SetNewRowMode(false);

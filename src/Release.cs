@@ -242,20 +242,42 @@ namespace MediaTracker
     }
 
     /// <summary>
-    /// The Release grid. Mono's grid adds a list row for the new row itself, and moving to that
-    /// row starts the same add again, so a second add is dropped while one runs.
+    /// The Release grid. Mono's grid starts adding a row as soon as its current cell enters the
+    /// new row, and again each time the current cell moves during that add. As on .NET, the add
+    /// waits until an edit begins in the new row, and runs once.
     /// </summary>
     public class ReleaseGrid : DataGridView
     {
-        private bool adding;
+        private bool entering;
+        private bool held;
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            bool outer = entering;
+            if (rowIndex != NewRowIndex)
+                held = false;
+            entering = true;
+            bool done = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            entering = outer;
+            return done;
+        }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            if (adding)
-                return;
-            adding = true;
-            base.OnUserAddedRow(e);
-            adding = false;
+            if (entering)
+                held = true;
+            else
+                base.OnUserAddedRow(e);
+        }
+
+        public override bool BeginEdit(bool selectAll)
+        {
+            if (held)
+            {
+                base.OnUserAddedRow(new DataGridViewRowEventArgs(Rows[NewRowIndex]));
+                held = false;
+            }
+            return base.BeginEdit(selectAll);
         }
     }
 }

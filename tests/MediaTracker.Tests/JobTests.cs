@@ -46,6 +46,11 @@ namespace MediaTracker.Tests
             Assert.Equal("6", Value("SELECT [Field Value] FROM Reg WHERE [Field Name] = 'Next Release ID'"));
             Assert.Equal("New row added to Database!", Status);
             Assert.Equal("Media: 5    Releases: 5", Find<Label>("LStats").Text);
+            // A second add, started from another row, gets the next ID and leaves one empty row.
+            Grid.CurrentCell = Grid[2, 0];
+            Type(2, Grid.NewRowIndex, "Audiobook");
+            Assert.Equal("3|Audiobook", Value("SELECT [Media ID] || '|' || Description FROM Release WHERE [Release ID] = 6"));
+            Assert.Equal(Grid.RowCount - 1, Release.RELEASE_BS.Count);
         }
 
         [Fact]
@@ -64,9 +69,13 @@ namespace MediaTracker.Tests
         [Fact]
         public void EditUpdatesTrimmedFieldOfThatRelease()
         {
+            // Passing through the new row without typing adds nothing.
+            Grid.CurrentCell = Grid[2, Grid.NewRowIndex];
+            Application.DoEvents();
             Type(2, 1, "  DVD box ");
             Assert.Equal("DVD box", Value("SELECT Description FROM Release WHERE [Release ID] = 1"));
             Assert.Equal("Blu-ray", Value("SELECT Description FROM Release WHERE [Release ID] = 2"));
+            Assert.Equal("4", Value("SELECT COUNT(*) FROM Release"));
             Assert.Equal("The text change has been made in the Database!", Status);
         }
 
@@ -93,12 +102,16 @@ namespace MediaTracker.Tests
             Click("bindingNavigatorDeleteItem");
             Assert.Equal(new[] { "Blu-ray", "DVD" }, Column(Grid, 2));
             Assert.Equal("4", Value("SELECT COUNT(*) FROM Release"));
+            // The row goes while its cell is being edited, and the grid can be loaded again.
+            Grid.BeginEdit(true);
             Answer("Yes");
             Click("bindingNavigatorDeleteItem");
             Assert.Equal(new[] { "DVD" }, Column(Grid, 2));
             Assert.Equal("0", Value("SELECT COUNT(*) FROM Release WHERE [Release ID] = 2"));
             Assert.Equal("The row has been removed!", Status);
             Assert.Equal("Media: 5    Releases: 3", Find<Label>("LStats").Text);
+            ChooseMedia(1);
+            Assert.Equal(new[] { "Director's Cut" }, Column(Grid, 2));
         }
 
         [Fact]
