@@ -60,10 +60,10 @@ namespace MediaTracker
             RELEASE_DG = DGRelease;
             RELEASE_BS = BSRelease;
             DGRelease.AutoGenerateColumns = false;
-            // Mono gives every bound text cell the value type Object; the number columns are Int32,
-            // as on .NET, so that the Delete key stores DBNull in them.
+            // Mono's bound cells take neither the Int32 type of the number fields nor an empty entry
+            // as null, as .NET's do; the number columns get cells that do.
             foreach (DataGridViewColumn column in new DataGridViewColumn[] { ColumnRSum, ColumnROut, ColumnRGot, ColumnRUsed })
-                column.CellTemplate.ValueType = typeof(int);
+                column.CellTemplate = new ReleaseNumberCell();
 
             initialised = true;
 
@@ -278,6 +278,25 @@ namespace MediaTracker
                 held = false;
             }
             return base.BeginEdit(selectAll);
+        }
+    }
+
+    /// <summary>
+    /// A cell of a number column of the Release grid: it holds an Int32, so the Delete key stores
+    /// DBNull in it, and an empty entry is the data source's null, so it is saved as Null.
+    /// </summary>
+    public class ReleaseNumberCell : DataGridViewTextBoxCell
+    {
+        public ReleaseNumberCell()
+        {
+            ValueType = typeof(int);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            if (Equals(formattedValue, cellStyle.NullValue))
+                return cellStyle.DataSourceNullValue;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }

@@ -77,6 +77,8 @@ namespace MediaTracker.Tests
             Assert.Equal("Blu-ray", Value("SELECT Description FROM Release WHERE [Release ID] = 2"));
             Assert.Equal("4", Value("SELECT COUNT(*) FROM Release"));
             Assert.Equal("The text change has been made in the Database!", Status);
+            Type(3, 1, "");
+            Assert.Equal("1", Value("SELECT COUNT(*) FROM Release WHERE [Release ID] = 1 AND [Sum] IS NULL"));
         }
 
         [Fact]
