@@ -369,6 +369,8 @@ namespace MediaTracker {
         public static void SetDSComboBoxSorted(DataGridViewComboBoxColumn Column, String table) {
             Column.DataSource = SelectAllR(table, table, ref Query);
             Column.ValueMember = table;
+            // .NET shows the value member when no display member is set; Mono shows and saves the row's type name.
+            Column.DisplayMember = table;
         }
         #endregion
         #endregion

@@ -242,9 +242,10 @@ namespace MediaTracker
     }
 
     /// <summary>
-    /// The Release grid. Mono's grid starts adding a row as soon as its current cell enters the
-    /// new row, and again each time the current cell moves during that add. As on .NET, the add
-    /// waits until an edit begins in the new row, and runs once.
+    /// The Release grid, made to act as .NET's grid does where Mono's differs. Mono's grid starts
+    /// adding a row as soon as its current cell enters the new row, and again each time the current
+    /// cell moves during that add; here the add waits until an edit begins in the new row, and runs
+    /// once.
     /// </summary>
     public class ReleaseGrid : DataGridView
     {
@@ -278,6 +279,15 @@ namespace MediaTracker
                 held = false;
             }
             return base.BeginEdit(selectAll);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            // Mono leaves a bound combo box on the item chosen last; as on .NET, it shows the cell's value.
+            ComboBox box = e.Control as ComboBox;
+            if (box != null)
+                box.SelectedValue = CurrentCell.Value ?? DBNull.Value;
         }
     }
 

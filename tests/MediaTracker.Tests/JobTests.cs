@@ -31,8 +31,16 @@ namespace MediaTracker.Tests
             Assert.Empty(Column(Grid, 2));
             ChooseMedia(1);
             Assert.Equal(new[] { "Director's Cut" }, Column(Grid, 2));
-            DataGridViewComboBoxColumn state = (DataGridViewComboBoxColumn)Grid.Columns["ColumnRState"];
-            Assert.Equal(new[] { "Lent", "Owned", "Sold", "Wanted" }, ((DataTable)state.DataSource).Rows.Cast<DataRow>().Select(r => r[0]));
+            // The State combo lists the State table, starts on the cell's value and saves the value chosen.
+            Grid.CurrentCell = Grid["ColumnRState", 0];
+            Application.DoEvents();
+            Grid.BeginEdit(true);
+            ComboBox state = (ComboBox)Grid.EditingControl;
+            Assert.Equal(new[] { "Lent", "Owned", "Sold", "Wanted" }, state.Items.Cast<object>().Select(state.GetItemText));
+            Assert.Equal("Owned", state.Text);
+            state.SelectedIndex = 2;
+            Grid.EndEdit();
+            Assert.Equal("Sold", Value("SELECT State FROM Release WHERE [Release ID] = 3"));
         }
 
         [Fact]
