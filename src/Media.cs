@@ -57,7 +57,7 @@ namespace MediaTracker
         private void DGMedia_SelectionChanged(object sender, EventArgs e)
         {
             // Shows the releases of the chosen media item; the Release panel starts out of new-row
-            // mode, which Mono sets whenever its current cell lands on the grid's new row.
+            // mode, which a refused insert leaves on.
             release1.SetNewRowMode(false);
             // Unbound first: Mono's grid keeps the old list position and throws when the new list
             // is shorter.
