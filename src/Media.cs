@@ -56,9 +56,10 @@ namespace MediaTracker
 
         private void DGMedia_SelectionChanged(object sender, EventArgs e)
         {
-            // Shows the releases of the chosen media item; the Release panel starts out of new-row
-            // mode, which a refused insert leaves on.
-            release1.SetNewRowMode(false);
+            // Shows the releases of the chosen media item; the Release panel starts afresh, clearing
+            // the edit and go-back state that a refused insert or edit leaves. The Media table is
+            // no lookup, so the combo columns are not reloaded.
+            release1.ReloadForm(true, SQL.T_MEDIA);
             // Unbound first: Mono's grid keeps the old list position and throws when the new list
             // is shorter.
             Release.RELEASE_DG.DataSource = null;

@@ -113,9 +113,9 @@ namespace MediaTracker
 
         public void ShowSortGlyphs()
         {
-            // Passing no binding source or query only shows the sort glyph, defaulting to
-            // Description, without reloading.
-            Global.DoSort(RELEASE_DG, null, null, ref SortColName, ref Ascending, COL_PREFIX, "Description", false);
+            // Passing no binding source or query only shows the sort glyph of the column sorted on,
+            // defaulting to Description, without reloading.
+            Global.DoSort(RELEASE_DG, null, null, ref SortColName, ref Ascending, COL_PREFIX, SortColName ?? "Description", false);
         }
 
         // Set up the code for buttons.

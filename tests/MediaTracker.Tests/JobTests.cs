@@ -65,6 +65,7 @@ namespace MediaTracker.Tests
         public void RefusedInsertShowsErrorAndKeepsId()
         {
             Run("UPDATE Reg SET [Field Value] = '1' WHERE [Field Name] = 'Next Release ID'");
+            ChooseMedia(2);
             var boxes = Answer("OK");
             Type(2, Grid.NewRowIndex, "Laserdisc");
             Assert.StartsWith("Error", boxes.Single());
@@ -72,6 +73,10 @@ namespace MediaTracker.Tests
             Assert.True(Panel.GetGoBackI());
             Assert.Equal("1", Value("SELECT [Field Value] FROM Reg WHERE [Field Name] = 'Next Release ID'"));
             Assert.Equal("0", Value("SELECT COUNT(*) FROM Release WHERE Description = 'Laserdisc'"));
+            // Another media item starts afresh: its releases can be edited.
+            ChooseMedia(0);
+            Type(3, 0, "2");
+            Assert.Equal("2", Value("SELECT [Sum] FROM Release WHERE [Release ID] = 2"));
         }
 
         [Fact]
@@ -150,6 +155,8 @@ namespace MediaTracker.Tests
             Assert.Equal(SortOrder.None, Grid.Columns["ColumnRDescription"].HeaderCell.SortGlyphDirection);
             Raise(Grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(sum.Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Equal(new[] { "1", "1", "0" }, Column(Grid, 3));
+            Assert.Equal(SortOrder.Descending, sum.HeaderCell.SortGlyphDirection);
+            ChooseMedia(1);
             Assert.Equal(SortOrder.Descending, sum.HeaderCell.SortGlyphDirection);
         }
 
