@@ -638,14 +638,14 @@ namespace MediaTracker {
                         parent.SetCriteria(o.ToString());
                         // Delete clears the cell and saves the change right away. Int32 columns
                         // get DBNull because an empty string cannot be stored in them. The old
-                        // value is returned.
+                        // value is returned. The ID is taken as criteria before the cell is cleared.
                         if (e.KeyCode.ToString() == "Delete") {
+                            beginUpdate(parent, grid, IDFieldNum);
                             ret = grid.CurrentCell.Value.ToString();
                             Object temp = "";
                             if (grid.CurrentCell.ValueType.Name == "Int32")
                                 temp = System.DBNull.Value;
                             grid.CurrentCell.Value = temp;
-                            beginUpdate(parent, grid, IDFieldNum);
                             endUpdate(parent, grid, table, IDFieldNum, initialised, CanUpdate);
                         }
                     }

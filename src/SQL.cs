@@ -53,12 +53,12 @@ namespace MediaTracker
             int N = WHERE_FIELD == null ? 0 : WHERE_FIELD.Length;
             int n = WHERE_B_OPEN == null ? 0 : WHERE_B_OPEN.Length;
             // A bracket array of the wrong length is rebuilt to length N. A shorter one keeps its
-            // counts and gets zeros after them; a longer one loses all its counts, because the
-            // copy only runs when N > n. Example: N = 3, {1} becomes {1, 0, 0}.
+            // counts and gets zeros after them; a longer one keeps its first N counts.
+            // Example: N = 3, {1} becomes {1, 0, 0}.
             if (WHERE_B_OPEN == null || n != N)
             {
                 int[] B = new int[N];
-                if (WHERE_B_OPEN != null && N > 0 && N > n) System.Array.Copy(WHERE_B_OPEN, B, n);
+                if (WHERE_B_OPEN != null) System.Array.Copy(WHERE_B_OPEN, B, Math.Min(n, N));
                 for (int I = n; I < N; I++) B[I] = 0;
                 WHERE_B_OPEN = B;
             }
@@ -84,7 +84,7 @@ namespace MediaTracker
             if (WHERE_B_CLOSE == null || n != N)
             {
                 int[] B = new int[N];
-                if (WHERE_B_CLOSE != null && N > 0 && N > n) System.Array.Copy(WHERE_B_CLOSE, B, n);
+                if (WHERE_B_CLOSE != null) System.Array.Copy(WHERE_B_CLOSE, B, Math.Min(n, N));
                 for (int I = n; I < N; I++) B[I] = 0;
                 WHERE_B_CLOSE = B;
             }
@@ -239,15 +239,15 @@ namespace MediaTracker
             + AppDomain.CurrentDomain.BaseDirectory + "Media.mdb;Persist Security Info=True";
 
         /// <summary>
-        /// Turns a value into SQL text. For fields Global.IsNum accepts, an empty string becomes
-        /// Null, null stays null, and numbers and keywords stay unquoted; anything else is quoted
-        /// after Global.CleanText.
+        /// Turns a value into SQL text. For fields Global.IsNum accepts, an empty string or null
+        /// becomes Null, and numbers and keywords stay unquoted; anything else is quoted after
+        /// Global.CleanText.
         /// </summary>
         private static string CheckNull(string table, string field, string value)
         {
             if (Global.IsNum(field))
             {
-                if (value == "")
+                if (string.IsNullOrEmpty(value))
                     value = SQL.NULL;
                 else if (value != null && !IsLiteral(value))
                     value = "'" + Global.CleanText(value) + "'";
@@ -359,13 +359,16 @@ namespace MediaTracker
             // An unknown QUERY_TYPE runs an empty command string here.
             if (query.QUERY_TYPE != SQL_Q_SELECT)
             {
-                // Opens a new connection for each statement. If the command throws, Close is
-                // skipped.
-                OleDbCommand Cmd = new OleDbCommand(query_string, dbConnection());
-                Cmd.CommandTimeout = 100;
-                Cmd.Connection.Open();
-                Cmd.ExecuteNonQuery();
-                Cmd.Connection.Close();
+                // Opens a new connection for each statement; it and the command are released even
+                // when the command throws.
+                using (OleDbConnection connection = dbConnection())
+                using (OleDbCommand Cmd = new OleDbCommand(query_string, connection))
+                {
+                    Cmd.CommandTimeout = 100;
+                    Cmd.Connection.Open();
+                    Cmd.ExecuteNonQuery();
+                    Cmd.Connection.Close();
+                }
             }
             return dataSet;
 
@@ -488,11 +491,13 @@ namespace MediaTracker
         private static DataSet DoSelect(string SelectString, string table)
         {
             DataSet newDataSet = new DataSet();
-            OleDbConnection myConnection = dbConnection();
-            OleDbDataAdapter myCommand = new OleDbDataAdapter(SelectString, myConnection);
-            myConnection.Open();
-            myCommand.Fill(newDataSet, table);
-            myConnection.Close();
+            using (OleDbConnection myConnection = dbConnection())
+            using (OleDbDataAdapter myCommand = new OleDbDataAdapter(SelectString, myConnection))
+            {
+                myConnection.Open();
+                myCommand.Fill(newDataSet, table);
+                myConnection.Close();
+            }
             return newDataSet;
         }
     }

@@ -15,7 +15,7 @@ namespace System.Data.OleDb
         public OleDbException(string message, Exception inner) : base(message, inner) { }
     }
 
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         internal SqliteConnection Sqlite;
 
@@ -28,9 +28,10 @@ namespace System.Data.OleDb
 
         public void Open() { Sqlite.Open(); }
         public void Close() { Sqlite.Close(); }
+        public void Dispose() { Sqlite.Dispose(); }
     }
 
-    public class OleDbCommand
+    public class OleDbCommand : IDisposable
     {
         private string text;
         public OleDbConnection Connection { get; set; }
@@ -51,9 +52,12 @@ namespace System.Data.OleDb
                 catch (SqliteException e) { throw new OleDbException(e.Message, e); }
             }
         }
+
+        // Each run's SQLite command is released as it ends, so nothing is left to release here.
+        public void Dispose() { }
     }
 
-    public class OleDbDataAdapter
+    public class OleDbDataAdapter : IDisposable
     {
         private SqliteDataAdapter adapter;
 
@@ -66,6 +70,12 @@ namespace System.Data.OleDb
         {
             try { return adapter.Fill(dataSet, srcTable); }
             catch (SqliteException e) { throw new OleDbException(e.Message, e); }
+        }
+
+        public void Dispose()
+        {
+            adapter.SelectCommand.Dispose();
+            adapter.Dispose();
         }
     }
 }

@@ -80,12 +80,12 @@ namespace MediaTracker.Tests
             SQLQuery query = SQLQuery.Select(SQL.T_MEDIA, null, null, false, Global.SArray(SQL.ALL), new[] { 1 }, new[] { "Name", "Name", "ID" },
                 null, new[] { "a", "b", "1" }, null, new[] { 0, 0, 1, 1 }, null, null);
             Assert.Equal(new[] { 1, 0, 0 }, query.WHERE_B_OPEN);
-            Assert.Equal(new[] { 0, 0, 0 }, query.WHERE_B_CLOSE);
+            Assert.Equal(new[] { 0, 0, 1 }, query.WHERE_B_CLOSE);
             Assert.Equal(new[] { SQL.AND, SQL.AND }, query.WHERE_HOW);
             query.WHERE_FIELD = Global.SArray("Name");
             query.WHERE_TYPE = null;
             query = SQLQuery.Clean(query);
-            Assert.Equal(new[] { 0 }, query.WHERE_B_OPEN);
+            Assert.Equal(new[] { 1 }, query.WHERE_B_OPEN);
             Assert.Equal(new[] { "=" }, query.WHERE_TYPE);
         }
 
