@@ -86,11 +86,11 @@ namespace MediaTracker {
             this.DGRelease.RowTemplate.Height = 24;
             this.DGRelease.Size = new System.Drawing.Size(1000, 270);
             this.DGRelease.TabIndex = 3;
-            this.DGRelease.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.SubMediaDG_CellBeginEdit);
+            this.DGRelease.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.DGRelease_CellBeginEdit);
             this.DGRelease.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGRelease_CellEndEdit);
-            this.DGRelease.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.SubMediaDG_CellEnter);
+            this.DGRelease.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGRelease_CellEnter);
             this.DGRelease.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.ReleaseDG_ColumnHeaderMouseClick);
-            this.DGRelease.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.SubMediaDG_UserAddedRow);
+            this.DGRelease.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.DGRelease_UserAddedRow);
             this.DGRelease.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ReleaseDG_KeyUp);
             // 
             // ColumnRReleaseID

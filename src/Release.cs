@@ -129,7 +129,7 @@ namespace MediaTracker
             Global.NewRow(RELEASE_DG, 2);
         }
 
-        private void SubMediaDG_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        private void DGRelease_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
             // settingDefVals stays true while defaults are written so that endUpdate, which
             // receives this flag, can tell these writes apart from user edits.
@@ -139,7 +139,7 @@ namespace MediaTracker
             // 1, linking the release to that media.
             this.DGRelease[URID_CELL_NUM, this.DGRelease.CurrentCellAddress.Y].Value = Global.getNextIDNumber(RID).ToString();
             this.DGRelease[URMID_CELL_NUM, this.DGRelease.CurrentCellAddress.Y].Value = Global.getSelectedFieldValue(Media.MEDIA_DG, 0);
-            Global.SetDefValues(this.DGRelease, "R");
+            Global.SetDefValues(this.DGRelease, FIELD_PREFIX);
             settingDefVals = false;
             // Set last, so the next CellEndEdit inserts the row instead of updating it.
             this.newRowMode = true;
@@ -158,7 +158,7 @@ namespace MediaTracker
             }
         }
 
-        private void SubMediaDG_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        private void DGRelease_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             // Copy values to the values being updated.
             Global.beginUpdate(this, DGRelease, URID_CELL_NUM);
@@ -174,7 +174,7 @@ namespace MediaTracker
                 setStatus(Global.endUpdate(this, DGRelease, "Release", URID_CELL_NUM, initialised, settingDefVals));
         }
 
-        private void SubMediaDG_CellEnter(object sender, DataGridViewCellEventArgs e)
+        private void DGRelease_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             // Deferred with BeginInvoke so doGoBack runs after the grid has finished entering the
             // cell, not inside the event.
@@ -186,8 +186,7 @@ namespace MediaTracker
 
         private void ReleaseDG_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            DataGridView Genres = DGRelease;
-            Global.DoSort(Genres, BSRelease, Query, ref SortColName, ref Ascending, COL_PREFIX, Genres.Columns[e.ColumnIndex].HeaderText, true);
+            Global.DoSort(DGRelease, BSRelease, Query, ref SortColName, ref Ascending, COL_PREFIX, DGRelease.Columns[e.ColumnIndex].HeaderText, true);
         }
 
         #endregion
