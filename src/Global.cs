@@ -342,7 +342,6 @@ namespace MediaTracker {
             if (grid.SelectedCells.Count > 0) {
                 if (grid.SelectedCells[0].RowIndex != grid.CurrentRow.Index) {
                     if (grid.SelectedCells[0].OwningRow.Cells.Count > 6) {
-                        object dv = grid.SelectedCells[0].OwningRow.Cells[6].Value;
                         ToolArea.GetInstance().AddToLog(grid, "Err.", "Wrong row");
                     }
                 }
@@ -497,9 +496,7 @@ namespace MediaTracker {
         public static int GetASCINum(string Letter) {
             int ASCINum = 0;
             if (Letter != "") {
-                char ASCI = Letter.ToUpper()[0];
-
-                ASCINum = (int)ASCI;
+                ASCINum = Letter.ToUpper()[0];
             }
             return ASCINum;
         }
