@@ -7,9 +7,9 @@ using Xunit;
 namespace MediaTracker.Tests
 {
     /// <summary>
-    /// One test a job of the running window, then the error paths those jobs rest on.
+    /// One test for each task of the running window, then the error paths those tasks rest on.
     /// </summary>
-    public class JobTests : WindowTest
+    public class MainWindowTests : WindowTest
     {
         [Fact]
         public void StartShowsMediaReleasesStatsAndDefaultSort()

@@ -7,7 +7,7 @@ using Xunit;
 namespace MediaTracker.Tests
 {
     /// <summary>
-    /// The rules of SQL.cs and Global.cs that the jobs rest on, run against the database.
+    /// The rules of SQL.cs and Global.cs that the window rests on, run against the database.
     /// </summary>
     public class RuleTests : WindowTest
     {
