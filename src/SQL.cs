@@ -249,7 +249,7 @@ namespace MediaTracker
             {
                 if (string.IsNullOrEmpty(value))
                     value = SQL.NULL;
-                else if (value != null && !IsLiteral(value))
+                else if (!IsLiteral(value))
                     value = "'" + Global.CleanText(value) + "'";
             }
             else
